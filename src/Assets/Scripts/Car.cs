@@ -1,6 +1,10 @@
 using UnityEngine;
 
 public partial class Car : MonoBehaviour {
+    public GameObject[] level;
+    float speed, timer, timer1;
+    Animator animator;
+    bool press;
     void Start() {
         animator = GetComponent < Animator > ();
         speed = 25;

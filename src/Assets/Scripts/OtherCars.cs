@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class OtherCars : MonoBehaviour {
+    public float random;
     void Start() {
         random = Random.Range(2f, 17f);
     }

@@ -1,6 +1,10 @@
 using UnityEngine;
 
 public partial class PoliceCar : MonoBehaviour {
+    public GameObject police;
+    public Transform player;
+    public Vector3 vec;
+    float timer, timer1;
     // Update is called once per frame
     void Update() {
         timer += Time.deltaTime;

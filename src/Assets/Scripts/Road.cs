@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class Road : MonoBehaviour {
+    public float speed;
+    float timer;
     // Start is called before the first frame update
     void Start() {
 
