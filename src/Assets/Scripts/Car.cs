@@ -25,9 +25,9 @@ public partial class Car : MonoBehaviour {
             animator.SetTrigger("left");
             press = true;
         } else if (press) {
-            timer += Time.deltaTime;
             if (timer > 0.5f) {
                 press = false;
+                timer = 0;
             }
         }
         //level speed
