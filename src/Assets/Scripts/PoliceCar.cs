@@ -10,7 +10,7 @@ public partial class PoliceCar : MonoBehaviour {
         timer += Time.deltaTime;
         if (timer > 5) {
             timer1 += Time.deltaTime;
-            GameObject GO = Instantiate(police, new Vector3(player.transform.position.x, player.transform.position.y, player.transform.position.z - 3), Quaternion.Euler(vec));
+            GameObject GO = Instantiate(police, new Vector3(player.position.x, player.position.y, player.position.z - 3), Quaternion.Euler(vec));
             if (timer1 < 30f) {
                 GO.transform.position = new Vector3(player.position.x, player.position.y, player.position.z - 3);
             }
