@@ -34,7 +34,7 @@ public partial class Car : MonoBehaviour {
         if (timer1 > 50) {
             GameObject[] levels = GameObject.FindGameObjectsWithTag("level");
             speed += 5;
-            for (int i = 0; i < GameObject.FindGameObjectsWithTag("level").Length; i++) {
+            for (int i = 0; i < levels.Length; i++) {
                 levels[i].GetComponent < Road > ().speed = speed;
             }
             timer1 = 0;
