@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class Car : MonoBehaviour {
     public GameObject[] level;
-    float speed, timer, timer1;
+    float speed, timer, levelTimer;
     Animator animator;
     bool press;
     void Start() {
@@ -10,7 +10,7 @@ public partial class Car : MonoBehaviour {
         speed = 25;
     }
     void Update() {
-        timer1 += Time.deltaTime;
+        levelTimer += Time.deltaTime;
         if (Input.GetKeyDown(KeyCode.D) && !press) {
             animator.SetTrigger("right");
             press = true;
@@ -31,13 +31,13 @@ public partial class Car : MonoBehaviour {
             }
         }
         //level speed
-        if (timer1 > 50) {
+        if (levelTimer > 50) {
             GameObject[] levels = GameObject.FindGameObjectsWithTag("level");
             speed += 5;
             for (int i = 0; i < levels.Length; i++) {
                 levels[i].GetComponent < Road > ().speed = speed;
             }
-            timer1 = 0;
+            levelTimer = 0;
         }
 
     }
