@@ -14,9 +14,8 @@ public struct Vector3 {
 }
 
 public struct Quaternion {
-    public Vector3 euler;
     public static Quaternion identity;
-    public static Quaternion Euler(Vector3 euler) => new Quaternion { euler = euler };
+    public static Quaternion Euler(Vector3 euler) => identity;
 }
 
 public static class Time {
@@ -38,7 +37,6 @@ public class Object {
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation) {
         GameObject go = new GameObject(original.tag, original.components.Select(c => (Component)c.MemberwiseClone()).ToArray());
         go.transform.position = position;
-        go.transform.rotation = rotation;
         scene.Add(go);
         go.SendMessage("Start");
         return go;
@@ -72,7 +70,6 @@ public class Component : Object {
 
 public class Transform : Component {
     public Vector3 position;
-    public Quaternion rotation;
     public Vector3 forward => new Vector3(0, 0, 1);
     public void Translate(Vector3 v) => position = new Vector3(position.x + v.x, position.y + v.y, position.z + v.z);
 }
