@@ -51,7 +51,6 @@ public class GameObject : Object {
     public GameObject(string tag, params Component[] components) {
         this.tag = tag;
         this.components = components;
-        transform.gameObject = this;
         foreach (Component c in components) c.gameObject = this;
     }
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
